@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Triangulo : MonoBehaviour {
+	 
+	public float velocidad=6f;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		transform.Translate (-velocidad*Time.deltaTime, 0, 0);
+	}
+}
