@@ -1,0 +1,56 @@
+/*
+ * What every test shares: a clean engine stand-in, objects built as a scene holds them, contacts
+ * from tagged objects, and the scripts' clock units (0.8 a second).
+ */
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Prueba {
+	protected Prueba () {
+		Engine.Reset();
+	}
+
+	/// A new object named after T, holding T and what T requires.
+	protected static T Nuevo<T> () where T : Component {
+		return new GameObject(typeof(T).Name).AddComponent<T>();
+	}
+
+	/// Frames of 1/50 s for that many clock units.
+	protected static void Unidades (float unidades) {
+		Engine.Run(unidades / 0.8f);
+	}
+
+	/// A collider on a new object with that tag.
+	protected static Collider Etiqueta (string tag) {
+		BoxCollider otro = Nuevo<BoxCollider>();
+		otro.tag = tag;
+		return otro;
+	}
+
+	/// The contact the physics would report: OnTriggerEnter with a collider of that tag.
+	protected static void Toca (Component quien, string tag) {
+		quien.gameObject.SendMessage("OnTriggerEnter", Etiqueta(tag));
+	}
+
+	protected static AudioClip Clip (string nombre) {
+		return new AudioClip { name = nombre };
+	}
+
+	/// What the action printed.
+	protected static string Salida (Action accion) {
+		TextWriter antes = Console.Out;
+		StringWriter salida = new StringWriter();
+		Console.SetOut(salida);
+		try {
+			accion();
+		}
+		finally {
+			Console.SetOut(antes);
+		}
+		return salida.ToString();
+	}
+}
