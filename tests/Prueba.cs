@@ -36,6 +36,17 @@ public abstract class Prueba {
 		quien.gameObject.SendMessage("OnTriggerEnter", Etiqueta(tag));
 	}
 
+	/// A camera with its vignette and EfectoCamara.
+	protected static EfectoCamara Camara () {
+		Nuevo<CC_ContrastVignette>();
+		return Engine.objects[Engine.objects.Length - 1].AddComponent<EfectoCamara>();
+	}
+
+	/// A tappable object holding T.
+	protected static T Boton<T> () where T : Component {
+		return Nuevo<BoxCollider>().gameObject.AddComponent<T>();
+	}
+
 	protected static AudioClip Clip (string nombre) {
 		return new AudioClip { name = nombre };
 	}
