@@ -42,6 +42,13 @@ public abstract class Prueba {
 		return Engine.objects[Engine.objects.Length - 1].AddComponent<EfectoCamara>();
 	}
 
+	/// T on an inactive object: it takes no frames, so what others set on it stays to be read.
+	protected static T Quieto<T> () where T : Component {
+		T quieto = Nuevo<T>();
+		quieto.gameObject.SetActive(false);
+		return quieto;
+	}
+
 	/// A tappable object holding T.
 	protected static T Boton<T> () where T : Component {
 		return Nuevo<BoxCollider>().gameObject.AddComponent<T>();
