@@ -3,7 +3,6 @@
  */
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -280,11 +279,7 @@ public class AutoTests : Prueba {
 		foreach (Type tipo in new[] { typeof(BarraCiervo), typeof(BarraElefante) }) {
 			MonoBehaviour barra = (MonoBehaviour)new GameObject(tipo.Name).AddComponent(tipo);
 			dynamic b = barra;
-			foreach (FieldInfo campo in barra.GetType().GetFields())
-				if (campo.FieldType == typeof(GameObject))
-					campo.SetValue(barra, new GameObject(campo.Name));
-				else if (campo.FieldType != typeof(int) && campo.FieldType != typeof(bool))
-					campo.SetValue(barra, Quieto<Animator>().gameObject.AddComponent(campo.FieldType));
+			Cablear(barra);
 			Animator animador = (Animator)barra.GetType().GetFields().First(f => f.FieldType == typeof(Animator)).GetValue(barra);
 			Func<int, GameObject> imagen = i => (GameObject)barra.GetType().GetField("barra" + i).GetValue(barra);
 			Engine.Frame(0.02f);

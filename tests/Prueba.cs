@@ -4,6 +4,7 @@
  */
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -47,6 +48,19 @@ public abstract class Prueba {
 		T quieto = Nuevo<T>();
 		quieto.gameObject.SetActive(false);
 		return quieto;
+	}
+
+	/// Each empty reference field of the script filled as a scene would: a new object, or the
+	/// component on a new inactive object.
+	protected static void Cablear (object script) {
+		foreach (FieldInfo campo in script.GetType().GetFields())
+			if (campo.GetValue(script) == null && campo.FieldType == typeof(GameObject))
+				campo.SetValue(script, new GameObject(campo.Name));
+			else if (campo.GetValue(script) == null && typeof(Component).IsAssignableFrom(campo.FieldType)) {
+				GameObject quieto = new GameObject(campo.Name);
+				quieto.SetActive(false);
+				campo.SetValue(script, quieto.AddComponent(campo.FieldType));
+			}
 	}
 
 	/// A tappable object holding T.
