@@ -136,10 +136,7 @@ public class AutoTests : Prueba {
 		Assert.False(banda.acceder.condicional4);
 		Unidades(0.2f);
 		Assert.True(banda.acceder.condicional4);
-		Unidades(1.7f);
-		Assert.Equal("", Application.loadedLevelName);
-		Unidades(0.4f);
-		Assert.Equal("Auto", Application.loadedLevelName);
+		CargaTras(1.9f, "Auto");
 	}
 
 	[Fact]

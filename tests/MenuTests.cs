@@ -24,17 +24,15 @@ public class MenuTests : Prueba {
 		Engine.Frame(0.02f);
 		Engine.Tap(play.gameObject);
 		Assert.False(play.gameObject.activeSelf);
-		Unidades(1.9f);
+		Unidades(1.5f);
 		Assert.Single(Engine.objects, o => o.name == "Particula(Clone)");
 		Assert.DoesNotContain(estallido.gameObject, Engine.objects);
 		Assert.True(dino.animation.IsPlaying("Allosaurus_Run"));
-		Assert.True(dino.transform.position.z < -20);
+		Assert.True(dino.transform.position.z < -15);
 		Assert.Equal(new[] { "dino", "roca" }, efecto.audio.oneShots.Select(c => c.name));
 		Assert.True(efecto.audio.volume < 1);
 		Assert.Equal(100, efecto.GetComponent<CC_ContrastVignette>().darkness);
-		Assert.Equal("", Application.loadedLevelName);
-		Unidades(0.2f);
-		Assert.Equal("Tutorial", Application.loadedLevelName);
+		CargaTras(0.5f, "Tutorial");
 	}
 
 	[Fact]
@@ -89,10 +87,7 @@ public class MenuTests : Prueba {
 		Assert.True(caja1.acceder.condicional4);
 		Engine.Frame(0.02f);
 		Assert.Equal("", Salida(() => Engine.Tap(caja2.gameObject)));
-		Unidades(1.9f);
-		Assert.Equal("", Application.loadedLevelName);
-		Unidades(0.2f);
-		Assert.Equal("Auto", Application.loadedLevelName);
+		CargaTras(2, "Auto");
 	}
 
 	[Fact]
@@ -144,10 +139,7 @@ public class MenuTests : Prueba {
 		Assert.Equal("okey", tutorial.audio.oneShots.Single().name);
 		Assert.True(tutorial.acceder.condicional4);
 		Assert.Equal(1, PlayerPrefs.GetInt("SaveData"));
-		Unidades(2.8f);
-		Assert.Equal("", Application.loadedLevelName);
-		Unidades(0.2f);
-		Assert.Equal("Auto", Application.loadedLevelName);
+		CargaTras(3, "Auto");
 
 		Engine.Reset();
 		Nuevo<DestructorTutorial>();
@@ -177,9 +169,6 @@ public class MenuTests : Prueba {
 		Assert.False(tiempo.acceder.condicional4);
 		Unidades(0.2f);
 		Assert.True(tiempo.acceder.condicional4);
-		Unidades(1.7f);
-		Assert.Equal("", Application.loadedLevelName);
-		Unidades(0.4f);
-		Assert.Equal("Auto", Application.loadedLevelName);
+		CargaTras(1.9f, "Auto");
 	}
 }

@@ -25,6 +25,14 @@ public abstract class Prueba {
 		Engine.Run(unidades / 0.8f);
 	}
 
+	/// The level loads after that many clock units, and not before.
+	protected static void CargaTras (float unidades, string nivel) {
+		Unidades(unidades - 0.15f);
+		Assert.Equal("", Application.loadedLevelName);
+		Unidades(0.3f);
+		Assert.Equal(nivel, Application.loadedLevelName);
+	}
+
 	/// A collider on a new object with that tag.
 	protected static Collider Etiqueta (string tag) {
 		BoxCollider otro = Nuevo<BoxCollider>();
