@@ -47,8 +47,7 @@ public abstract class Prueba {
 
 	/// A camera with its vignette and EfectoCamara.
 	protected static EfectoCamara Camara () {
-		Nuevo<CC_ContrastVignette>();
-		return Engine.objects[Engine.objects.Length - 1].AddComponent<EfectoCamara>();
+		return Nuevo<CC_ContrastVignette>().gameObject.AddComponent<EfectoCamara>();
 	}
 
 	/// T on an inactive object: it takes no frames, so what others set on it stays to be read.
