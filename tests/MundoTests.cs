@@ -126,6 +126,23 @@ public class MundoTests : Prueba {
 		Engine.Run(3);
 		Assert.Equal(8.345056f, mariposa1.transform.position.x, 0.01f);
 		Assert.Equal(6.413182f, mariposa2.transform.position.x, 0.01f);
+
+		GameObject polvo = Engine.Prefab("Polvo");
+		polvo.SetActive(false);
+		polvo.transform.parent = Engine.Prefab("M").transform;
+		polvo.transform.parent.gameObject.AddComponent<Mariposa>().particula = polvo;
+		Generador g = Nuevo<Generador>();
+		g.obj = new[] { polvo.transform.parent.gameObject };
+		g.tiempoMin = g.tiempoMax = 0.1f;
+		Engine.Run(0.12f);
+		g.destruir = true;
+		Mariposa[] copias = Engine.objects.Select(o => o.GetComponent<Mariposa>()).Where(m => m != null).ToArray();
+		Toca(copias[0], "Auto");
+		Engine.Run(0.8f);
+		Assert.Equal(2, copias.Length);
+		Assert.Same(copias[0].transform, copias[0].particula.transform.parent);
+		Assert.True(copias[0].particula.activeSelf && Engine.objects.Contains(copias[0].particula));
+		Assert.False(copias[1].particula.activeSelf);
 	}
 
 	[Fact]
@@ -273,6 +290,11 @@ public class MundoTests : Prueba {
 		personaje.gameObject.SendMessage("OnCollisionStay", new Collision(suelo));
 		Assert.True(personaje.suelo);
 		Assert.Same(movil.transform, personaje.transform.parent);
+		personaje.rigidbody.isKinematic = true;
+		float y = personaje.transform.position.y;
+		Engine.Run(0.3f);
+		Assert.Equal(y + 0.3f, personaje.transform.position.y, 0.01f);
+		personaje.rigidbody.isKinematic = false;
 		Input.Press(KeyCode.Space);
 		Engine.Frame(0.02f);
 		Assert.Equal(10, personaje.rigidbody.velocity.y);
@@ -286,7 +308,7 @@ public class MundoTests : Prueba {
 		Assert.False(personaje.suelo);
 
 		float alto = 0;
-		for (int i = 0; i < 150; i++) {
+		for (int i = 0; i < 135; i++) {
 			Engine.Frame(0.02f);
 			alto = Math.Max(alto, movil.transform.position.y);
 		}

@@ -1,7 +1,9 @@
 // Stand-in for Unity 4's scene objects (Object, GameObject, Component, Behaviour, MonoBehaviour,
 // Transform): only what the scripts in src/ call, plus what Engine needs to run them.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -90,11 +92,34 @@ namespace UnityEngine
 					Engine.Call((MonoBehaviour)c, methodName, value);
 		}
 
-		/// Instantiate's copy: every component with its fields, and references to this object's
-		/// own parts pointed at the copy's, as Unity does.
+		/// Instantiate's copy: this object and its children, every component with its fields and
+		/// its own lists, and references into the original's hierarchy pointed at the copy's
+		/// counterparts, as Unity does.
 		internal GameObject Copy()
 		{
-			GameObject copy = new GameObject(name + "(Clone)");
+			Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
+			GameObject copy = Copy(copies);
+			copy.name = name + "(Clone)";
+			foreach (Object k in copies.Values)
+				for (Type t = k.GetType(); k is Component && t != typeof(Object); t = t.BaseType)
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						object v = f.GetValue(k);
+						Object w;
+						if (v is ICollection && !(v is Array))
+							f.SetValue(k, Activator.CreateInstance(v.GetType()));
+						else if (v is Object && copies.TryGetValue((Object)v, out w))
+							f.SetValue(k, w);
+					}
+			foreach (Transform t in copies.Values.OfType<Transform>())
+				t.parent = t == copy.transform ? null : t.parent;
+			return copy;
+		}
+
+		GameObject Copy(Dictionary<Object, Object> copies)
+		{
+			GameObject copy = new GameObject(name);
+			copies[this] = copy;
 			copy.components.Clear();
 			copy.tag = tag;
 			copy.layer = layer;
@@ -106,18 +131,10 @@ namespace UnityEngine
 				if (k is MonoBehaviour)
 					((MonoBehaviour)k).awoken = ((MonoBehaviour)k).started = false;
 				copy.components.Add(k);
+				copies[c] = k;
 			}
-			foreach (Component k in copy.components)
-				for (Type t = k.GetType(); t != null; t = t.BaseType)
-					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					{
-						object v = f.GetValue(k);
-						int i = v is Component ? components.IndexOf((Component)v) : -1;
-						if (v == this)
-							f.SetValue(k, copy);
-						else if (i >= 0)
-							f.SetValue(k, copy.components[i]);
-					}
+			foreach (Transform child in transform.children)
+				child.gameObject.Copy(copies);
 			return copy;
 		}
 	}
@@ -161,10 +178,37 @@ namespace UnityEngine
 
 	public class Transform : Component
 	{
-		public Vector3 position;
+		Vector3 posicion;
+		Transform padre;
+		internal List<Transform> children = new List<Transform>();
 		public Vector3 eulerAngles;
 		public Vector3 localScale = new Vector3(1, 1, 1);
-		public Transform parent;
+
+		/// The world position: its children move with it and keep their offsets.
+		public Vector3 position
+		{
+			get { return posicion; }
+			set
+			{
+				Vector3 paso = value - posicion;
+				posicion = value;
+				foreach (Transform child in children)
+					child.position += paso;
+			}
+		}
+
+		public Transform parent
+		{
+			get { return padre; }
+			set
+			{
+				if (padre != null)
+					padre.children.Remove(this);
+				padre = value;
+				if (value != null)
+					value.children.Add(this);
+			}
+		}
 
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 
