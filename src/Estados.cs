@@ -21,9 +21,7 @@ public class Estados : MonoBehaviour {
 
 		if(!desactivar)
 		{
-		// && binds tighter than ||, so iniciarEstado gates only state 3; states 4 and 5 count even
-		// while the start walk holds iniciarEstado off.
-		if(iniciarEstado && estado ==3 || estado ==4 || estado ==5)
+		if(iniciarEstado && (estado ==3 || estado ==4 || estado ==5))
 		{
 		almacenadorTiempo+=velocidadTiempo*Time.deltaTime;
 		}

@@ -366,6 +366,11 @@ public class AutoTests : Prueba {
 		Assert.True(enemigo.animation.IsPlaying("Allosaurus_Run"));
 		estados.estado = 2;
 		Unidades(16);
+		estados.iniciarEstado = false;
+		estados.estado = 4;
+		Unidades(16);
+		Assert.Equal(4, estados.estado);
+		estados.iniciarEstado = true;
 		estados.estado = 5;
 		Unidades(14.9f);
 		Assert.False(enemigo.condicional2);
