@@ -100,8 +100,8 @@ namespace UnityEngine
 			Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
 			GameObject copy = Copy(copies);
 			copy.name = name + "(Clone)";
-			foreach (Object k in copies.Values)
-				for (Type t = k.GetType(); k is Component && t != typeof(Object); t = t.BaseType)
+			foreach (Component k in copies.Values.OfType<Component>())
+				for (Type t = k.GetType(); t != typeof(Object); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
 						object v = f.GetValue(k);
@@ -111,6 +111,8 @@ namespace UnityEngine
 						else if (v is Object && copies.TryGetValue((Object)v, out w))
 							f.SetValue(k, w);
 					}
+			// The copied transforms' children lists start empty: each joins its copied parent's,
+			// and the copy itself stands at the top.
 			foreach (Transform t in copies.Values.OfType<Transform>())
 				t.parent = t == copy.transform ? null : t.parent;
 			return copy;
