@@ -15,6 +15,10 @@ public class rigidbodyControl : MonoBehaviour {
 	Ray ray = new Ray(Vector3.zero, -Vector3.up); // Rayo de deteccion
 	float velocidad; // Almacen de velocidad
 	RaycastHit hit; // Info de colision de rayo
+	bool saltar; // Input salto leido en Update hasta el siguiente paso de fisica
+	void Update () {
+		saltar |= Input.GetKeyDown(KeyCode.Space); // Leer salto en cada frame, aunque no haya paso de fisica
+	}
 	void FixedUpdate () {
 		parent = transform.parent != null; // Devuelde bool si existe un parent o no
 		collider.material = suelo ? materialSuelo : materialCaer; // Si esta en el suelo, material para andar, sino, material para caer para quitar o dar friccion.
@@ -27,8 +31,9 @@ public class rigidbodyControl : MonoBehaviour {
 	  	direccion = new Vector3(direccion.x - rigidbody.velocity.x, 0, direccion.z - rigidbody.velocity.z);// cancelar movimiento no deseado de colisiones
 		rigidbody.AddForce(direccion, ForceMode.VelocityChange); // Aplica direccion en el espacio global del personaje
 		
-		if(suelo && Input.GetKeyDown(KeyCode.Space)) // Si en suelo y input salto...
+		if(suelo && saltar) // Si en suelo y input salto...
 			rigidbody.AddForce(Vector3.up * salto, ForceMode.VelocityChange);
+		saltar = false;
 	}
 	void OnCollisionStay(Collision col){ // Discernir si esta en el suelo y tambien la plataforma
 		// The ray starts at the collider's center and reaches down its full height, so only a

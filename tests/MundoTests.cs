@@ -278,6 +278,7 @@ public class MundoTests : Prueba {
 		Input.Press(KeyCode.LeftShift);
 		Input.Press(KeyCode.Space);
 		Engine.Frame(0.02f);
+		Engine.Frame(0.02f);
 		Assert.Equal(10, personaje.rigidbody.velocity.x);
 		Assert.Equal(0, personaje.rigidbody.velocity.y);
 
@@ -296,7 +297,8 @@ public class MundoTests : Prueba {
 		Assert.Equal(y + 0.3f, personaje.transform.position.y, 0.01f);
 		personaje.rigidbody.isKinematic = false;
 		Input.Press(KeyCode.Space);
-		Engine.Frame(0.02f);
+		Engine.Frame(0.01f);
+		Engine.Frame(0.01f);
 		Assert.Equal(10, personaje.rigidbody.velocity.y);
 		Assert.Same(personaje.materialSuelo, personaje.collider.material);
 		personaje.gameObject.SendMessage("OnCollisionExit", new Collision(suelo));
