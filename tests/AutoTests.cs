@@ -1,5 +1,5 @@
 /*
- * The game scene "Auto": its jobs, on the scene the start builds or on parts wired as it wires them.
+ * The game scene "Auto": its parts at work, on the scene the start builds or wired as it wires them.
  */
 using System;
 using System.Linq;
